@@ -20,6 +20,10 @@ $(awk -F'"' -v l=$lang '$8 == l { split($9, t, /[<>]/); print "lbl_" $4 "_" ++n[
 END
 done
 
+for query in 'StaffID=S1&StaffRoleID=2' 'StaffID=3&StaffRoleID=R1'; do
+    check "ids written only as numbers: $query" "$(curl -s "$page?$query&LangID=1" | grep -c 'require_var = .*:[SR]1')" 0
+done
+
 for query in 'StaffRoleID=2&LangID=1' 'StaffID=3&LangID=1' 'StaffID=3&StaffRoleID=2'; do
     check "redirect without all three: $query" "$(curl -s -D - -o /dev/null "$page?$query")" "Location: /Login.aspx"
 done

@@ -43,8 +43,8 @@ public partial class Inventory_CountStockConfig : System.Web.UI.Page
             StringBuilder str = new StringBuilder();
             str.Append("{");
             
-            str.Append("\"staffId\":" + Request.Params.Get("StaffID"));
-            str.Append(",\"staffRole\":" + Request.Params.Get("StaffRoleID"));
+            str.Append("\"staffId\":" + int.Parse(Request.Params.Get("StaffID")));
+            str.Append(",\"staffRole\":" + int.Parse(Request.Params.Get("StaffRoleID")));
             str.Append(",\"dbShopId\":" + dbShopId);
             str.Append(",\"langId\":" + Request.Params.Get("LangID"));
 
